@@ -1,0 +1,521 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Boo.Lang;
+using UnityEngine;
+public partial class FeatureSceneGroup : SceneGroup
+{
+    internal sealed partial class ek : GenericGenerator<Coroutine>
+    {
+        internal sealed partial class el : GenericGeneratorEnumerator<Coroutine>, IEnumerator
+        {
+            public override bool MoveNext()
+            {
+                switch (_state)
+                {
+                    case 1:
+                        return false;
+                    case 2:
+                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3MalkaCloseup");
+                        qs.setPosition(qs.m_kMalka, "/FeaturePresentation/MalkaTurnRight45");
+                        qs.setPosition(qs.m_kGod, "/FeaturePresentation/GodNearMalkaRight");
+                        qs.m_kMalkaAnimator.pose(0.5f, "EyesLookDownSlight", "BrowsMad", "MouthNormal", "NeckNormal", "BodySitNormal");
+                        return Yield(3, qs.StartCoroutine_Auto(qs.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0200_070M", "I don't look anything like I could use some company. ")));
+                    case 3:
+                        return Yield(4, qs.StartCoroutine(Utils.skippableWaitForSeconds(0.3f)));
+                    case 4:
+                        qs.m_kMalkaAnimator.pose(0.5f, "EyesNormal", "BrowsMad", "MouthNormal", "NeckTiltRightSlight", "BodySitNormal");
+                        return Yield(5, qs.StartCoroutine_Auto(qs.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0200_080M", "If I wanted company, I could GET company.")));
+                    case 5:
+                        return Yield(6, qs.StartCoroutine(Utils.skippableWaitForSeconds(0.3f)));
+                    case 6:
+                        return Yield(7, qs.StartCoroutine_Auto(qs.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0200_090M", "The company of NICE people.")));
+                    case 7:
+                        return Yield(8, qs.StartCoroutine(Utils.skippableWaitForSeconds(0.3f)));
+                    case 8:
+                        qs.m_kMalkaAnimator.pose(0.5f, "EyesLookDownSlight", "BrowsMad", "MouthNormal", "NeckLookUpSlight", "BodySitNormal");
+                        return Yield(9, qs.StartCoroutine_Auto(qs.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0200_100M", "You'd better buzz off, fella,")));
+                    case 9:
+                        qs.m_kMalkaAnimator.pose(0.5f, "EyesLookUpSlight", "BrowsMad", "MouthNormal", "NeckLookDownSlight", "BodySitNormal");
+                        return Yield(10, qs.StartCoroutine_Auto(qs.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0200_110M", "or by God you're going to have a harassment suit on your hands.")));
+                    case 10:
+                        return Yield(11, qs.StartCoroutine(Utils.skippableWaitForSeconds(0.4f)));
+                    case 11:
+                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3GodCloseup");
+                        return Yield(12, qs.StartCoroutine_Auto(qs.m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0200_120G", "``By God.`` Cute.")));
+                    case 12:
+                        return Yield(13, qs.StartCoroutine(Utils.skippableWaitForSeconds(0.3f)));
+                    case 13:
+                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3MalkaMedium");
+                        qs.m_kMalkaAnimator.pose(0.5f, "EyesLookUpSlight", "BrowsMad", "MouthNormal", "NeckLookDownSlight", "BodySitNormal");
+                        return Yield(14, qs.StartCoroutine_Auto(qs.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0200_130M", "All right, that's it--")));
+                    case 14:
+                        return Yield(15, qs.StartCoroutine(Utils.skippableWaitForSeconds(0.4f)));
+                    case 15:
+                        qs.StartCoroutine_Auto(qs.scene210());
+                        YieldDefault(1);
+                        return false;
+                    default:
+                        return YieldDefault(2);
+                }
+            }
+        }
+    }
+
+    [Serializable]
+    internal sealed class em : GenericGenerator<Coroutine>
+    {
+        internal FeatureSceneGroup owner;
+
+        public em(FeatureSceneGroup self_)
+        {
+            owner = self_;
+        }
+
+        public override IEnumerator<Coroutine> GetEnumerator()
+        {
+            return new en(owner);
+        }
+
+        [Serializable]
+        internal sealed class en : GenericGeneratorEnumerator<Coroutine>, IEnumerator
+        {
+            internal FeatureSceneGroup owner;
+
+            public en(FeatureSceneGroup self_)
+            {
+                owner = self_;
+            }
+
+            public override bool MoveNext()
+            {
+                switch (_state)
+                {
+                    case 1:
+                        return false;
+                    case 2:
+                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3GodCloseup");
+                        owner.setPosition(owner.m_kMalka, "/FeaturePresentation/MalkaTurnRight45");
+                        owner.setPosition(owner.m_kGod, "/FeaturePresentation/GodNearMalkaRight");
+                        owner.m_kMalkaAnimator.pose(0.5f, "EyesLookDownSlight", "BrowsEyesOpenVeryWide", "MouthNormal", "NeckLookUpSlight", "BodySitNormal");
+                        return Yield(3, owner.StartCoroutine_Auto(owner.m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0210_010G", "It's your cat, isn't it?")));
+                    case 3:
+                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3MalkaMedium");
+                        return Yield(4, owner.StartCoroutine(Utils.skippableWaitForSeconds(1.5f)));
+                    case 4:
+                        return Yield(5, owner.StartCoroutine_Auto(owner.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0210_020M", "How did you...")));
+                    case 5:
+                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3GodCloseup");
+                        owner.m_kMalkaAnimator.pose(0.5f, "EyesLookDownSlight", "BrowsSad", "MouthNormal", "NeckLookDown", "BodySitNormal");
+                        return Yield(6, owner.StartCoroutine_Auto(owner.m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0210_030G", "Please. I'm omniscient.")));
+                    case 6:
+                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3");
+                        owner.StartCoroutine_Auto(owner.playerChoice57());
+                        YieldDefault(1);
+                        return false;
+                    default:
+                        return YieldDefault(2);
+                }
+            }
+        }
+    }
+
+    [Serializable]
+    internal sealed class eo : GenericGenerator<object>
+    {
+        public override IEnumerator<object> GetEnumerator()
+        {
+            return new ep();
+        }
+
+        [Serializable]
+        internal sealed class ep : GenericGeneratorEnumerator<object>, IEnumerator
+        {
+            public override bool MoveNext()
+            {
+                switch (_state)
+                {
+                    case 1:
+                        return false;
+                    case 2:
+                        DialogTreeChoiceDisplay.getInstance().addChoice("FSG_PC0057_PC01", "(Mourn in silence.)", "scene215");
+                        DialogTreeChoiceDisplay.getInstance().addChoice("FSG_PC0057_PC02", "(Talk about her death.)", "scene187A");
+                        DialogTreeChoiceDisplay.getInstance().addChoice("FSG_PC0057_PC03", "(Think about all this a little more carefully...)", "scene189");
+                        YieldDefault(1);
+                        return false;
+                    default:
+                        return YieldDefault(2);
+                }
+            }
+        }
+    }
+
+    [Serializable]
+    internal sealed class eq : GenericGenerator<Coroutine>
+    {
+        internal FeatureSceneGroup owner;
+
+        public eq(FeatureSceneGroup self_)
+        {
+            owner = self_;
+        }
+
+        public override IEnumerator<Coroutine> GetEnumerator()
+        {
+            return new er(owner);
+        }
+
+        [Serializable]
+        internal sealed class er : GenericGeneratorEnumerator<Coroutine>, IEnumerator
+        {
+            internal FeatureSceneGroup owner;
+
+            public er(FeatureSceneGroup self_)
+            {
+                owner = self_;
+            }
+
+            public override bool MoveNext()
+            {
+                switch (_state)
+                {
+                    case 1:
+                        return false;
+                    case 2:
+                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3");
+                        owner.setPosition(owner.m_kMalka, "/FeaturePresentation/MalkaTurnRight45");
+                        owner.setPosition(owner.m_kGod, "/FeaturePresentation/GodNearMalkaRight");
+                        return Yield(3, owner.StartCoroutine(Utils.skippableWaitForSeconds(2.5f)));
+                    case 3:
+                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3GodCloseup");
+                        return Yield(4, owner.StartCoroutine_Auto(owner.m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0210_040G", "Besides, didn't you find the means of death a little out of the ordinary?")));
+                    case 4:
+                        return Yield(5, owner.StartCoroutine(Utils.skippableWaitForSeconds(1f)));
+                    case 5:
+                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3");
+                        return Yield(6, owner.StartCoroutine(Utils.skippableWaitForSeconds(2f)));
+                    case 6:
+                        return Yield(7, owner.StartCoroutine_Auto(owner.m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0210_050G", "Spontaneous nuclear fusion isn't exactly a common occurrence.")));
+                    case 7:
+                        owner.m_kMalkaAnimator.pose(0.5f, "EyesLookRightSlight", "BrowsNormal", "MouthNormal", "NeckLookDownSlight", "BodySitNormal");
+                        return Yield(8, owner.StartCoroutine(Utils.skippableWaitForSeconds(2.5f)));
+                    case 8:
+                        owner.m_kMalkaAnimator.pose(0.2f, "EyesLookRightSlight", "BrowsEyesOpenWide", "MouthNormal", "NeckNormal", "BodySitNormal");
+                        return Yield(9, owner.StartCoroutine(Utils.skippableWaitForSeconds(0.1f)));
+                    case 9:
+                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3MalkaMedium");
+                        return Yield(10, owner.StartCoroutine_Auto(owner.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0210_070M", "Oh my God.")));
+                    case 10:
+                        return Yield(11, owner.StartCoroutine(Utils.skippableWaitForSeconds(0.4f)));
+                    case 11:
+                        owner.StartCoroutine_Auto(owner.scene220());
+                        YieldDefault(1);
+                        return false;
+                    default:
+                        return YieldDefault(2);
+                }
+            }
+        }
+    }
+
+    [Serializable]
+    internal sealed class es : GenericGenerator<Coroutine>
+    {
+        internal FeatureSceneGroup owner;
+
+        public es(FeatureSceneGroup self_)
+        {
+            owner = self_;
+        }
+
+        public override IEnumerator<Coroutine> GetEnumerator()
+        {
+            return new et(owner);
+        }
+
+        [Serializable]
+        internal sealed class et : GenericGeneratorEnumerator<Coroutine>, IEnumerator
+        {
+            internal FeatureSceneGroup owner;
+
+            public et(FeatureSceneGroup self_)
+            {
+                owner = self_;
+            }
+
+            public override bool MoveNext()
+            {
+                switch (_state)
+                {
+                    case 1:
+                        return false;
+                    case 2:
+                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3GodCloseup");
+                        owner.setPosition(owner.m_kMalka, "/FeaturePresentation/MalkaTurnRight45");
+                        owner.setPosition(owner.m_kGod, "/FeaturePresentation/GodNearMalkaRight");
+                        owner.m_kMalkaAnimator.pose(0.5f, "EyesNormal", "BrowsEyesOpenVeryWide", "MouthNormal", "NeckNormal", "BodySitNormal");
+                        return Yield(3, owner.StartCoroutine_Auto(owner.m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0220_010G", "Yes? Did you want something?")));
+                    case 3:
+                        return Yield(4, owner.StartCoroutine(Utils.skippableWaitForSeconds(0.6f)));
+                    case 4:
+                        return Yield(5, owner.StartCoroutine_Auto(owner.m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0220_020G", "Sorry. Cheap joke.")));
+                    case 5:
+                        return Yield(6, owner.StartCoroutine(Utils.skippableWaitForSeconds(0.4f)));
+                    case 6:
+                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3MalkaMedium");
+                        return Yield(7, owner.StartCoroutine_Auto(owner.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0220_030M", "YOU killed her.")));
+                    case 7:
+                        return Yield(8, owner.StartCoroutine(Utils.skippableWaitForSeconds(0.4f)));
+                    case 8:
+                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3GodCloseup");
+                        return Yield(9, owner.StartCoroutine_Auto(owner.m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0220_040G", "What is it you people call that sort of thing?")));
+                    case 9:
+                        return Yield(10, owner.StartCoroutine(Utils.skippableWaitForSeconds(0.3f)));
+                    case 10:
+                        return Yield(11, owner.StartCoroutine_Auto(owner.m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0220_050G", "An act of God?")));
+                    case 11:
+                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3");
+                        owner.StartCoroutine_Auto(owner.playerChoice60());
+                        YieldDefault(1);
+                        return false;
+                    default:
+                        return YieldDefault(2);
+                }
+            }
+        }
+    }
+
+    [Serializable]
+    internal sealed class eu : GenericGenerator<object>
+    {
+        internal FeatureSceneGroup owner;
+
+        public eu(FeatureSceneGroup self_)
+        {
+            owner = self_;
+        }
+
+        public override IEnumerator<object> GetEnumerator()
+        {
+            return new ev(owner);
+        }
+
+        [Serializable]
+        internal sealed class ev : GenericGeneratorEnumerator<object>, IEnumerator
+        {
+            internal FeatureSceneGroup owner;
+
+            public ev(FeatureSceneGroup self_)
+            {
+                owner = self_;
+            }
+
+            public override bool MoveNext()
+            {
+                switch (_state)
+                {
+                    case 1:
+                        return false;
+                    case 2:
+                        if (!owner.m_bAskedWhyKilledCat)
+                        {
+                            DialogTreeChoiceDisplay.getInstance().addChoice("FSG_PC0060_PC01", "Why?", "scene230");
+                        }
+                        DialogTreeChoiceDisplay.getInstance().addChoice("FSG_PC0060_PC02", "If you killed her, then you could bring her back.", "scene240");
+                        DialogTreeChoiceDisplay.getInstance().addChoice("FSG_PC0060_PC03", "You're a monster.", "scene250");
+                        DialogTreeChoiceDisplay.getInstance().addChoice("FSG_PC0060_PC04", "So are you going to buy me a drink, or what?", "scene270");
+                        YieldDefault(1);
+                        return false;
+                    default:
+                        return YieldDefault(2);
+                }
+            }
+        }
+    }
+
+    [Serializable]
+    internal sealed class ew : GenericGenerator<Coroutine>
+    {
+        internal FeatureSceneGroup owner;
+
+        public ew(FeatureSceneGroup self_)
+        {
+            owner = self_;
+        }
+
+        public override IEnumerator<Coroutine> GetEnumerator()
+        {
+            return new ex(owner);
+        }
+
+        [Serializable]
+        internal sealed class ex : GenericGeneratorEnumerator<Coroutine>, IEnumerator
+        {
+            internal FeatureSceneGroup owner;
+
+            public ex(FeatureSceneGroup self_)
+            {
+                owner = self_;
+            }
+
+            public override bool MoveNext()
+            {
+                switch (_state)
+                {
+                    case 1:
+                        return false;
+                    case 2:
+                        owner.m_bAskedWhyKilledCat = true;
+                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3MalkaMedium");
+                        owner.setPosition(owner.m_kMalka, "/FeaturePresentation/MalkaTurnRight45");
+                        owner.setPosition(owner.m_kGod, "/FeaturePresentation/GodNearMalkaRight");
+                        owner.m_kMalkaAnimator.pose(0.1f, "EyesNormal", "BrowsEyesOpenVeryWide", "MouthNormal", "NeckNormal", "BodySitNormal");
+                        owner.StartCoroutine(owner.oe());
+                        return Yield(3, owner.StartCoroutine_Auto(owner.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0230_010M", "Why? Why would you do such a thing?")));
+                    case 3:
+                        return Yield(4, owner.StartCoroutine(Utils.skippableWaitForSeconds(0.3f)));
+                    case 4:
+                        owner.m_kMalkaAnimator.pose(0.5f, "EyesLookDownSlight", "BrowsSad", "MouthNormal", "NeckLookDown", "BodySitNormal");
+                        return Yield(5, owner.StartCoroutine_Auto(owner.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0230_020M", "She was the sweetest, most innocent little creature, and you just-")));
+                    case 5:
+                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3GodCloseup");
+                        return Yield(6, owner.StartCoroutine_Auto(owner.m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0230_030G", "Don't you know any history, Violet?")));
+                    case 6:
+                        return Yield(7, owner.StartCoroutine(Utils.skippableWaitForSeconds(0.3f)));
+                    case 7:
+                        return Yield(8, owner.StartCoroutine_Auto(owner.m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0230_040G", "Torturing mortals is what I spend most of my time DOING.")));
+                    case 8:
+                        return Yield(9, owner.StartCoroutine(Utils.skippableWaitForSeconds(0.3f)));
+                    case 9:
+                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3");
+                        owner.StartCoroutine_Auto(owner.playerChoice60());
+                        YieldDefault(1);
+                        return false;
+                    default:
+                        return YieldDefault(2);
+                }
+            }
+        }
+    }
+
+    [Serializable]
+    internal sealed class ey : GenericGenerator<Coroutine>
+    {
+        internal FeatureSceneGroup owner;
+
+        public ey(FeatureSceneGroup self_)
+        {
+            owner = self_;
+        }
+
+        public override IEnumerator<Coroutine> GetEnumerator()
+        {
+            return new ez(owner);
+        }
+
+        [Serializable]
+        internal sealed class ez : GenericGeneratorEnumerator<Coroutine>, IEnumerator
+        {
+            internal FeatureSceneGroup owner;
+
+            public ez(FeatureSceneGroup self_)
+            {
+                owner = self_;
+            }
+
+            public override bool MoveNext()
+            {
+                switch (_state)
+                {
+                    case 1:
+                        return false;
+                    case 2:
+                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3MalkaMedium");
+                        owner.setPosition(owner.m_kMalka, "/FeaturePresentation/MalkaTurnRight45");
+                        owner.setPosition(owner.m_kGod, "/FeaturePresentation/GodNearMalkaRight");
+                        owner.m_kMalkaAnimator.pose(0.5f, "EyesLookLeftSlight", "BrowsMad", "MouthNormal", "NeckTiltRightSlight", "BodySitNormal");
+                        return Yield(3, owner.StartCoroutine_Auto(owner.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0240_010M", "If you killed her... you could bring her back,")));
+                    case 3:
+                        owner.m_kMalkaAnimator.pose(0.5f, "EyesLookUpSlight", "BrowsSad", "MouthNormal", "NeckLookDownSlight", "BodySitNormal");
+                        return Yield(4, owner.StartCoroutine(Utils.skippableWaitForSeconds(0.4f)));
+                    case 4:
+                        return Yield(5, owner.StartCoroutine_Auto(owner.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0240_020M", "couldn't you?")));
+                    case 5:
+                        return Yield(6, owner.StartCoroutine(Utils.skippableWaitForSeconds(0.4f)));
+                    case 6:
+                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3GodCloseup");
+                        return Yield(7, owner.StartCoroutine_Auto(owner.m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0240_030G", "Strictly speaking, I could bring her back even if I HADN'T killed her.")));
+                    case 7:
+                        return Yield(8, owner.StartCoroutine(Utils.skippableWaitForSeconds(0.3f)));
+                    case 8:
+                        return Yield(9, owner.StartCoroutine_Auto(owner.m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0240_040G", "I'm omnipotent, remember?")));
+                    case 9:
+                        return Yield(10, owner.StartCoroutine(Utils.skippableWaitForSeconds(0.3f)));
+                    case 10:
+                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3MalkaCloseup");
+                        owner.m_kMalkaAnimator.pose(0.5f, "EyesNormal", "BrowsSad", "MouthNormal", "NeckLookUpSlight", "BodySitNormal");
+                        return Yield(11, owner.StartCoroutine(Utils.skippableWaitForSeconds(0.2f)));
+                    case 11:
+                        return Yield(12, owner.StartCoroutine_Auto(owner.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0240_050M", "Would you?")));
+                    case 12:
+                        return Yield(13, owner.StartCoroutine(Utils.skippableWaitForSeconds(0.5f)));
+                    case 13:
+                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3");
+                        owner.m_kMalkaAnimator.pose(0.75f, "EyesLookDownSlight", "BrowsNormal", "MouthNormal", "NeckLookDownSlight", "BodySitNormal");
+                        return Yield(14, owner.StartCoroutine_Auto(owner.m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0240_060G", "No.")));
+                    case 14:
+                        return Yield(15, owner.StartCoroutine(Utils.skippableWaitForSeconds(0.4f)));
+                    case 15:
+                        owner.m_kMalkaAnimator.pose(0.5f, "EyesLookUpSlight", "BrowsEyesOpenWide", "MouthNormal", "NeckLookDownSlight", "BodySitNormal");
+                        return Yield(16, owner.StartCoroutine_Auto(owner.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0240_070M", "Why not?")));
+                    case 16:
+                        return Yield(17, owner.StartCoroutine(Utils.skippableWaitForSeconds(0.4f)));
+                    case 17:
+                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3GodCloseup");
+                        return Yield(18, owner.StartCoroutine_Auto(owner.m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0240_080G", "Because it would make you happy.")));
+                    case 18:
+                        owner.m_kMalkaAnimator.pose(0.5f, "EyesLookUpSlight", "BrowsEyesOpenWide", "MouthNormal", "NeckLookDownSlight", "BodySitNormal");
+                        return Yield(19, owner.StartCoroutine(Utils.skippableWaitForSeconds(0.4f)));
+                    case 19:
+                        return Yield(20, owner.StartCoroutine_Auto(owner.m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0240_090G", "I don't like it when you people are happy. It makes Me feel insecure.")));
+                    case 20:
+                        return Yield(21, owner.StartCoroutine(Utils.skippableWaitForSeconds(0.2f)));
+                    case 21:
+                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3");
+                        owner.StartCoroutine_Auto(owner.playerChoice65());
+                        YieldDefault(1);
+                        return false;
+                    default:
+                        return YieldDefault(2);
+                }
+            }
+        }
+    }
+
+    [Serializable]
+    internal sealed partial class fa : GenericGenerator<Coroutine>
+    {
+        internal FeatureSceneGroup owner;
+
+        public fa(FeatureSceneGroup self_)
+        {
+            owner = self_;
+        }
+
+        public override IEnumerator<Coroutine> GetEnumerator()
+        {
+            return new fb(owner);
+        }
+
+        [Serializable]
+        internal sealed partial class fb : GenericGeneratorEnumerator<Coroutine>, IEnumerator
+        {
+            internal FeatureSceneGroup rg;
+
+            public fb(FeatureSceneGroup self_)
+            {
+                rg = self_;
+            }
+        }
+    }
+}
