@@ -625,7 +625,7 @@ public partial class FeatureSceneGroup : SceneGroup {
 					}
 					case 22:
 					{
-						self_.StartCoroutine(self_.od());
+						self_.StartCoroutine(self_.malkaMediumReaction());
 						YieldDefault(23);
 						_current = self_.StartCoroutine_Auto(self_.m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0090_120G", "I'm also really, really good in bed."));
 						return true;
@@ -673,27 +673,6 @@ public partial class FeatureSceneGroup : SceneGroup {
 						return false;
 					}
 				}
-			}
-		}
-	}
-
-	[System.Serializable]
-	internal sealed partial class NextSceneGenerator : GenericGenerator<Coroutine> {
-		internal FeatureSceneGroup self_;
-		public NextSceneGenerator(FeatureSceneGroup self_)
-		{
-			this.self_ = self_;
-		}
-		public override IEnumerator<Coroutine> GetEnumerator() {
-			return new GeneratorEnumerator(self_);
-		}
-
-		[System.Serializable]
-		internal sealed partial class GeneratorEnumerator : GenericGeneratorEnumerator<Coroutine>, System.Collections.IEnumerator {
-			internal FeatureSceneGroup self_;
-			public GeneratorEnumerator(FeatureSceneGroup self_)
-			{
-				this.self_ = self_;
 			}
 		}
 	}

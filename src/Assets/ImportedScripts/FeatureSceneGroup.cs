@@ -5,63 +5,6 @@ using Boo.Lang;
 using UnityEngine;
 public partial class FeatureSceneGroup : SceneGroup
 {
-    internal sealed partial class ek : GenericGenerator<Coroutine>
-    {
-        internal sealed partial class el : GenericGeneratorEnumerator<Coroutine>, IEnumerator
-        {
-            public override bool MoveNext()
-            {
-                switch (_state)
-                {
-                    case 1:
-                        return false;
-                    case 2:
-                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3MalkaCloseup");
-                        qs.setPosition(qs.m_kMalka, "/FeaturePresentation/MalkaTurnRight45");
-                        qs.setPosition(qs.m_kGod, "/FeaturePresentation/GodNearMalkaRight");
-                        qs.m_kMalkaAnimator.pose(0.5f, "EyesLookDownSlight", "BrowsMad", "MouthNormal", "NeckNormal", "BodySitNormal");
-                        return Yield(3, qs.StartCoroutine_Auto(qs.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0200_070M", "I don't look anything like I could use some company. ")));
-                    case 3:
-                        return Yield(4, qs.StartCoroutine(Utils.skippableWaitForSeconds(0.3f)));
-                    case 4:
-                        qs.m_kMalkaAnimator.pose(0.5f, "EyesNormal", "BrowsMad", "MouthNormal", "NeckTiltRightSlight", "BodySitNormal");
-                        return Yield(5, qs.StartCoroutine_Auto(qs.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0200_080M", "If I wanted company, I could GET company.")));
-                    case 5:
-                        return Yield(6, qs.StartCoroutine(Utils.skippableWaitForSeconds(0.3f)));
-                    case 6:
-                        return Yield(7, qs.StartCoroutine_Auto(qs.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0200_090M", "The company of NICE people.")));
-                    case 7:
-                        return Yield(8, qs.StartCoroutine(Utils.skippableWaitForSeconds(0.3f)));
-                    case 8:
-                        qs.m_kMalkaAnimator.pose(0.5f, "EyesLookDownSlight", "BrowsMad", "MouthNormal", "NeckLookUpSlight", "BodySitNormal");
-                        return Yield(9, qs.StartCoroutine_Auto(qs.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0200_100M", "You'd better buzz off, fella,")));
-                    case 9:
-                        qs.m_kMalkaAnimator.pose(0.5f, "EyesLookUpSlight", "BrowsMad", "MouthNormal", "NeckLookDownSlight", "BodySitNormal");
-                        return Yield(10, qs.StartCoroutine_Auto(qs.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0200_110M", "or by God you're going to have a harassment suit on your hands.")));
-                    case 10:
-                        return Yield(11, qs.StartCoroutine(Utils.skippableWaitForSeconds(0.4f)));
-                    case 11:
-                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3GodCloseup");
-                        return Yield(12, qs.StartCoroutine_Auto(qs.m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0200_120G", "``By God.`` Cute.")));
-                    case 12:
-                        return Yield(13, qs.StartCoroutine(Utils.skippableWaitForSeconds(0.3f)));
-                    case 13:
-                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3MalkaMedium");
-                        qs.m_kMalkaAnimator.pose(0.5f, "EyesLookUpSlight", "BrowsMad", "MouthNormal", "NeckLookDownSlight", "BodySitNormal");
-                        return Yield(14, qs.StartCoroutine_Auto(qs.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0200_130M", "All right, that's it--")));
-                    case 14:
-                        return Yield(15, qs.StartCoroutine(Utils.skippableWaitForSeconds(0.4f)));
-                    case 15:
-                        qs.StartCoroutine_Auto(qs.scene210());
-                        YieldDefault(1);
-                        return false;
-                    default:
-                        return YieldDefault(2);
-                }
-            }
-        }
-    }
-
     [Serializable]
     internal sealed class em : GenericGenerator<Coroutine>
     {
@@ -370,7 +313,7 @@ public partial class FeatureSceneGroup : SceneGroup
                         owner.setPosition(owner.m_kMalka, "/FeaturePresentation/MalkaTurnRight45");
                         owner.setPosition(owner.m_kGod, "/FeaturePresentation/GodNearMalkaRight");
                         owner.m_kMalkaAnimator.pose(0.1f, "EyesNormal", "BrowsEyesOpenVeryWide", "MouthNormal", "NeckNormal", "BodySitNormal");
-                        owner.StartCoroutine(owner.oe());
+                        owner.StartCoroutine(owner.playMalkaEyeRolling());
                         return Yield(3, owner.StartCoroutine_Auto(owner.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0230_010M", "Why? Why would you do such a thing?")));
                     case 3:
                         return Yield(4, owner.StartCoroutine(Utils.skippableWaitForSeconds(0.3f)));
@@ -488,33 +431,6 @@ public partial class FeatureSceneGroup : SceneGroup
                     default:
                         return YieldDefault(2);
                 }
-            }
-        }
-    }
-
-    [Serializable]
-    internal sealed partial class fa : GenericGenerator<Coroutine>
-    {
-        internal FeatureSceneGroup owner;
-
-        public fa(FeatureSceneGroup self_)
-        {
-            owner = self_;
-        }
-
-        public override IEnumerator<Coroutine> GetEnumerator()
-        {
-            return new fb(owner);
-        }
-
-        [Serializable]
-        internal sealed partial class fb : GenericGeneratorEnumerator<Coroutine>, IEnumerator
-        {
-            internal FeatureSceneGroup rg;
-
-            public fb(FeatureSceneGroup self_)
-            {
-                rg = self_;
             }
         }
     }

@@ -243,7 +243,7 @@ public partial class FeatureSceneGroup : SceneGroup
 		m_kMalkaAnimator.pose (0.25f, "EyesLookDownSlight", "BrowsSad", "MouthNormal", "NeckNormal", "BodySitLeanForward");
 		yield return this.StartCoroutine(Utils.skippableWaitForSeconds( 1.5f));
 
-		this.StartCoroutine (oa());
+		this.StartCoroutine (malkaSadGlance());
 		yield return StartCoroutine (this.m_kMalkaAnimator.playSpeech ("MouthOpenWide",
 		                                                               "MouthClosed",
 		                                                               "FSG_S0000_010M",
@@ -256,7 +256,7 @@ public partial class FeatureSceneGroup : SceneGroup
 
 		SceneSegmentSkipper.markSkippableSegmentEnd ();
 
-		this.StartCoroutine (ob());
+		this.StartCoroutine (playTimaPreludeMockup());
 
 		m_kGod.SetActiveRecursively (true);
 		StartCoroutine (this.m_kGodAnimator.playAnimation (GodAnimator.m_iHoverThreadSlot,
@@ -486,7 +486,7 @@ public partial class FeatureSceneGroup : SceneGroup
 
 		CameraManager.getInstance ().activateAndReturnCameraAtPath ("/FeaturePresentation/CameraOnGodAbove");
 
-		StartCoroutine (this.oc());
+		StartCoroutine (this.godDescendToMalka());
 
 		yield return StartCoroutine (this.m_kGodAnimator.playSpeech ("Yammer",
 		                                                             "Normal",

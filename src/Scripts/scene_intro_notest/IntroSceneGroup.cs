@@ -57,6 +57,8 @@ public class IntroSceneGroup : SceneGroup
 	
 	protected override void initializeStateVariables()
 	{
+		m_bAskedAboutTheater = false;
+		m_bAskedAboutSheep = false;
 	}
 	
 	protected override void setupActors()

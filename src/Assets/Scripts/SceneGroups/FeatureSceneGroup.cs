@@ -4,58 +4,6 @@ using UnityEngine;
 
 	public partial class FeatureSceneGroup : SceneGroup
 	{
-		IEnumerator scene90 ()
-		{
-			CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3");
-			setPosition(m_kMalka, "/FeaturePresentation/MalkaStart");
-			setPosition(m_kGod, "/FeaturePresentation/GodNearMalkaRight");
-
-			m_kMalkaAnimator.pose(0.25f, "EyesNormal", "BrowsEyesHalfClosed", "MouthNormal", "NeckLookDownSlight", "BodySitLeanForward");
-
-			yield return StartCoroutine(m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0100_010M", "Any particular god?"));
-			m_kMalkaAnimator.pose(0.5f, "EyesLookRight", "BrowsEyesHalfClosed", "MouthNormal", "NeckLookRight", "BodySitLeanForward");
-			yield return StartCoroutine(m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0100_020M", "Or just god in general?"));
-			
-			yield return StartCoroutine(Utils.skippableWaitForSeconds(0.4f));
-			CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3GodCloseup");
-
-			yield return StartCoroutine(m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0100_030G", "``Particular god?`` ``God in general?`` What are you talking about?"));
-			
-			yield return StartCoroutine(Utils.skippableWaitForSeconds(0.3f));
-
-			yield return StartCoroutine(m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0100_040G", "There's only one God, and that's me."));
-						
-			yield return StartCoroutine(Utils.skippableWaitForSeconds(0.3f));
-			CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3");
-
-			m_kMalkaAnimator.pose(0.5f, "EyesNormal", "BrowsEyesHalfClosed", "MouthNormal", "NeckTiltLeftSlight", "BodySitLeanForward");
-			yield return StartCoroutine(m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0100_050M", "Ah. So the Judeo-Christian God, then."));
-			
-			yield return StartCoroutine(Utils.skippableWaitForSeconds(0.3f));
-
-			yield return StartCoroutine(m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0100_060G", "No adjectives are necessary."));
-						
-			yield return StartCoroutine(Utils.skippableWaitForSeconds(0.3f));
-
-			yield return StartCoroutine(m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0100_070G", "It's just God. Plain and simple."));
-			
-			yield return StartCoroutine(Utils.skippableWaitForSeconds(0.3f));
-
-			CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3MalkaLowMedium");
-
-			m_kMalkaAnimator.pose(0.5f, "EyesLookRight", "BrowsEyesThirdClosed", "MouthExprSmile", "NeckLookRight", "BodySitLeanForward");
-			yield return StartCoroutine(m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0100_080M", "Well, I'm glad we've got that cleared up."));
-			
-			m_kMalkaAnimator.pose(0.5f, "EyesNormal", "BrowsMad", "MouthNormal", "NeckNormal", "BodySitLeanForward");
-			yield return StartCoroutine(Utils.skippableWaitForSeconds(0.3f));
-
-			yield return StartCoroutine(m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0100_090M", "Are you going to go away, now?"));
-
-			yield return StartCoroutine(Utils.skippableWaitForSeconds(0.3f));
-
-			StartCoroutine (scene120());
-		}
-
 		IEnumerator scene110()
 		{
 			CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3MalkaLowMedium");
@@ -74,14 +22,6 @@ using UnityEngine;
 			StartCoroutine (scene120());
 		}
 
-		IEnumerator playerChoice40 ()
-		{
-			DialogTreeChoiceDisplay.getInstance().addChoice("FSG_PC0040_PC01", "Is there any way that I could stop you?", "scene130");
-			DialogTreeChoiceDisplay.getInstance().addChoice("FSG_PC0040_PC02", "Sure, go ahead.", "scene140");
-			DialogTreeChoiceDisplay.getInstance().addChoice("FSG_PC0040_PC03", "No. Go away.", "scene150");
-			yield return null;
-		}
-
 		IEnumerator scene120 ()
 		{
 			CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3GodCloseup");
@@ -93,15 +33,6 @@ using UnityEngine;
 			CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3");
 
 			StartCoroutine(playerChoice40());
-		}
-
-		IEnumerator playerChoice50 ()
-		{
-			DialogTreeChoiceDisplay.getInstance().addChoice("FSG_PC0050_PC01", "You have some nerve!", "scene170");
-			DialogTreeChoiceDisplay.getInstance().addChoice("FSG_PC0050_PC02", "I guess.", "scene180");
-			DialogTreeChoiceDisplay.getInstance().addChoice("FSG_PC0050_PC03", "Not really.", "scene190");
-			DialogTreeChoiceDisplay.getInstance().addChoice("FSG_PC0050_PC04", "Stop this. Now.", "scene200");
-			yield return null;
 		}
 
 		IEnumerator scene130 ()

@@ -24,7 +24,7 @@ public partial class FeatureSceneGroup : SceneGroup {
         yield return StartCoroutine(Utils.skippableWaitForSeconds(0.3f));
 
         CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3");
-        StartCoroutine(malkaShockedReaction());
+        StartCoroutine(playMalkaPullPush());
         yield return StartCoroutine(m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0270_040G", "Why don't we skip the preliminaries?"));
 
         yield return StartCoroutine(Utils.skippableWaitForSeconds(0.3f));
@@ -334,30 +334,5 @@ public partial class FeatureSceneGroup : SceneGroup {
         CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3MalkaCloseup");
         StartCoroutine(moveFromTo(this.m_kMalka, "/FeaturePresentation/MalkaTurnRight45", "/FeaturePresentation/MalkaTurnRight20", 0.5f));
         m_kMalkaAnimator.pose(0.5f, "EyesLookRight", "BrowsEyesOpenVeryWide", "MouthOpenWide", "NeckNormal", "BodySitNormal");
-    }
-
-    [System.Serializable]
-    internal sealed partial class SceneGenerator : GenericGenerator<object> {
-        internal string sceneId;
-        internal FeatureSceneGroup self;
-        public SceneGenerator(string sSceneId, FeatureSceneGroup self_) {
-            this.sceneId = sSceneId;
-            this.self = self_;
-        }
-
-        public override System.Collections.Generic.IEnumerator<object> GetEnumerator() {
-            return new SceneGenerator.SceneEnumerator(this.sceneId, this.self);
-        }
-
-        [System.Serializable]
-        internal sealed partial class SceneEnumerator : GenericGeneratorEnumerator<object>, IEnumerator {
-            internal string workingSceneId;
-            internal string sceneId;
-            internal FeatureSceneGroup self;
-            public SceneEnumerator(string sSceneId, FeatureSceneGroup self_) {
-                this.sceneId = sSceneId;
-                this.self = self_;
-            }
-        }
     }
 }

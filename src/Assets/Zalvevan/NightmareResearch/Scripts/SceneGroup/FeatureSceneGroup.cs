@@ -219,7 +219,7 @@ public partial class FeatureSceneGroup : SceneGroup {
 		setPosition(m_kGod, "/FeaturePresentation/GodNearMalkaRight");
 		
 		m_kMalkaAnimator.pose(0.1f,"EyesNormal","BrowsEyesOpenVeryWide", "MouthNormal", "NeckNormal", "BodySitNormal");
-		StartCoroutine(oe());
+		StartCoroutine(playMalkaEyeRolling());
 		yield return StartCoroutine(m_kMalkaAnimator.playSpeech("MouthYammer1","MouthClosed","FSG_S0230_010M", "Why? Why would you do such a thing?"));
 		yield return StartCoroutine(Utils.skippableWaitForSeconds(0.3f));
 
@@ -336,43 +336,5 @@ public partial class FeatureSceneGroup : SceneGroup {
 		yield return null; 
 		DialogTreeChoiceDisplay.getInstance().addChoice("FSG_PC0065_PC010", "So the only reason you're here is to torture me?", "scene260");	
 		DialogTreeChoiceDisplay.getInstance().addChoice("FSG_PC0065_PC020", "So are you going to buy me a drink, or what?", "scene270");	
-	}
-
-	protected override IEnumerator scene260(){    // MALKA: Are you serious?! Is that the only reason you've come here, to torture me?! GOD: Yeah. Well, no, not really. More like -- the only reason I've created the UNIVERSE is to torture you.	
-		yield return null;
-		// start
-		CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3MalkaMedium");
-		setPosition(m_kMalka, "/FeaturePresentation/MalkaTurnRight45");
-		setPosition(m_kGod, "/FeaturePresentation/GodNearMalkaRight");
-		m_kMalkaAnimator.pose(0.5f,"EyesLookUpSlight","BrowsEyesOpenVeryWide", "MouthNormal", "NeckLookDownSlight", "BodySitNormal");
-		yield return StartCoroutine(m_kMalkaAnimator.playSpeech("MouthYammer1","MouthClosed","FSG_S0260_010M", "So... so the only reason you've come here is to torture me?"));
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(0.3f));
-		// GOD
-		CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3GodCloseup");
-		yield return StartCoroutine(m_kGodAnimator.playSpeech("Yammer","Normal","FSG_S0260_020G", "Yeah."));
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(0.3f));
-		yield return StartCoroutine(m_kGodAnimator.playSpeech("Yammer","Normal","FSG_S0260_030G", "Well, no, not really."));
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(0.3f));
-		yield return StartCoroutine(m_kGodAnimator.playSpeech("Yammer","Normal","FSG_S0260_040G", "More like -- the only reason I've created the UNIVERSE is to torture you."));
-		StartCoroutine(moveFromTo(m_kMalka,"/FeaturePresentation/MalkaTurnRight45","/FeaturePresentation/MalkaStart", 1f));
-		m_kMalkaAnimator.pose(1f,"EyesLookUp","BrowsEyesOpenVeryWide", "MouthNormal", "NeckLookDown", "BodySitLeanForward");
-		
-		CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3");
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(1f));
-		yield return StartCoroutine(m_kGodAnimator.playSpeech("Yammer","Normal","FSG_S0260_050G", "Cruelty's my thing, you know?"));
-		m_kMalkaAnimator.pose(0.2f,"EyesLookDownSlight","BrowsEyesOpenVeryWide", "MouthNormal", "NeckLookDown", "BodySitLeanForward");
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(0.2f));
-		yield return StartCoroutine(m_kGodAnimator.playSpeech("Yammer","Normal","FSG_S0260_060G", "I think I've done a pretty good job of it."));
-		StartCoroutine(moveFromToByReference(CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/MobileCamera").gameObject, CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/Camera3").gameObject, CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/Camera1").gameObject, 5f));
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(1.25f));
-		StartCoroutine(AudioUtils.startMusicFromResource("sound/music/EndCredits",0.8f,true));
-		StartCoroutine(moveFromTo(m_kGod,"/FeaturePresentation/GodNearMalkaRight","/FeaturePresentation/GodStart",3f));
-		yield return StartCoroutine(m_kGodAnimator.playSpeech("Yammer","Normal","FSG_S0260_070G", "Well, be seeing you."));
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(2f));
-		m_kGod.SetActiveRecursively(false);
-		StartCoroutine(moveFromToByReference(CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/MobileCamera").gameObject, CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/CameraBehindMalka2").gameObject, CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/CameraBehindMalka1").gameObject, 6f));
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(3.5f));
-		yield return StartCoroutine(fadeOut(2.5f));
-		StartCoroutine(sceneCredits());
 	}
 }

@@ -33,13 +33,6 @@ public partial class FeatureSceneGroup : SceneGroup {
 		CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3");
 		StartCoroutine(playerChoice65());
 	}
-
-	public virtual IEnumerator playerChoice65() {
-		DialogTreeChoiceDisplay.getInstance().addChoice("FSG_PC0065_PC010", "So the only reason you're here is to torture me?", "scene260");
-		DialogTreeChoiceDisplay.getInstance().addChoice("FSG_PC0065_PC020", "So are you going to buy me a drink, or what?", "scene270");
-		yield break;
-	}
-
 	public virtual IEnumerator scene260() {
 		CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3MalkaMedium");
 
@@ -81,69 +74,6 @@ public partial class FeatureSceneGroup : SceneGroup {
 		yield return StartCoroutine(Utils.skippableWaitForSeconds(3.5F));
 
 		yield return StartCoroutine(fadeOut(2.50F));
-
-		StartCoroutine(sceneCredits());
-	}
-
-	public virtual IEnumerator scene270() {
-		CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3MalkaMedium");
-
-		this.setPosition(this.m_kMalka, "/FeaturePresentation/MalkaTurnRight45");
-		this.setPosition(this.m_kGod, "/FeaturePresentation/GodNearMalkaRight");
-		this.m_kMalkaAnimator.pose(0.5F, "EyesLookRight", "BrowsEyesThirdClosed", "MouthExprSmile", "NeckTiltLeftSlight", "BodySitNormal");
-		yield return StartCoroutine(m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0270_010M", "So are you going to buy me a drink, or what?"));
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(0.4F));
-
-		CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3GodCloseup");
-		yield return StartCoroutine(m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0270_020G", "I thought you'd never ask."));
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(0.5F));
-		this.m_kMalkaAnimator.pose(0.5F, "EyesLookRight", "BrowsEyesThirdClosed", "MouthExprSmile", "NeckNormal", "BodySitNormal");
-		yield return StartCoroutine(m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0270_030G", "But listen."));
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(0.3F));
-
-		CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3");
-
-		StartCoroutine(tvScreen());
-		yield return StartCoroutine(m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0270_040G", "Why don't we skip the preliminaries?"));
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(0.3F));
-		yield return StartCoroutine(m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0270_050G", "I think you're really hot, and I want to take you to bed."));
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(0.4F));
-		yield return StartCoroutine(m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0270_060G", "What do you say we head back to your place?"));
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(0.3F));
-
-		CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3");
-
-		this.m_kMalkaAnimator.pose(0.5F, "EyesNormal", "BrowsEyesHalfClosed", "MouthNormal", "NeckLookDownSlight", "BodySitNormal");
-		StartCoroutine(playerChoice70());
-	}
-
-	public virtual IEnumerator playerChoice70() {
-		DialogTreeChoiceDisplay.getInstance().addChoice("FSG_PC0070_PC010", "Sure, why not?", "scene280");
-		DialogTreeChoiceDisplay.getInstance().addChoice("FSG_PC0070_PC020", "You bet!", "scene290");
-		DialogTreeChoiceDisplay.getInstance().addChoice("FSG_PC0070_PC030", "Why don't we take it slow?", "scene310");
-		DialogTreeChoiceDisplay.getInstance().addChoice("FSG_PC0070_PC040", "That wasn't a come-on, you moron.", "scene300");
-		yield break;
-	}
-
-	public virtual IEnumerator scene280() {
-		CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3MalkaMedium");
-
-		this.setPosition(this.m_kMalka, "/FeaturePresentation/MalkaTurnRight45");
-		this.setPosition(this.m_kGod, "/FeaturePresentation/GodNearMalkaRight");
-		this.m_kMalkaAnimator.pose(0.5F, "EyesLookUp", "BrowsEyesOpenWide", "MouthExprSmile", "NeckTiltRightSlight", "BodySitNormal");
-		yield return StartCoroutine(m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0280_010M", "Sure, why not?"));
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(0.4F));
-		this.m_kMalkaAnimator.pose(0.25F, "EyesLookRight", "BrowsEyesHalfClosed", "MouthExprSmile", "NeckTiltRightSlight", "BodySitNormal");
-		yield return StartCoroutine(m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0280_020M", "This day's been bad enough that"));
-		this.m_kMalkaAnimator.pose(0.25F, "EyesLookRightSlight", "BrowsEyesOpenWide", "MouthExprSmile", "NeckTiltRightSlight", "BodySitNormal");
-		yield return StartCoroutine(m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0280_030M", "I don't see how having sex with God is going to make it any worse."));
-		StartCoroutine(AudioUtils.startMusicFromResource("sound/music/EndCredits", 0.8F, true));
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(0.4F));
-		this.m_kMalkaAnimator.pose(0.25F, "EyesLookRight", "BrowsEyesHalfClosed", "MouthExprSmile", "NeckTiltLeft", "BodySitNormal");
-		yield return StartCoroutine(m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0280_040M", "Let's go."));
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(0.3F));
-
-		yield return StartCoroutine(fadeOut(1.50F));
 
 		StartCoroutine(sceneCredits());
 	}

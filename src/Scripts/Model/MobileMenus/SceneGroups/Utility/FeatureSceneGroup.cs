@@ -3,94 +3,6 @@ using System.Collections;
 
 public partial class FeatureSceneGroup : SceneGroup
 {
-    internal sealed partial class fm : Boo.Lang.GenericGenerator<UnityEngine.Coroutine>
-    {
-        internal sealed partial class fn : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.Coroutine>, System.Collections.IEnumerator
-        {
-            public override bool MoveNext()
-            {
-                switch (this._state)
-                {
-                    case 1:
-                        return false;
-                    case 2:
-                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3MalkaMedium");
-                        this.ro.setPosition(this.ro.m_kMalka, "/FeaturePresentation/MalkaTurnRight45");
-                        this.ro.setPosition(this.ro.m_kGod, "/FeaturePresentation/GodNearMalkaRight");
-                        this.ro.m_kMalkaAnimator.pose(0.4f, "EyesLookDownSlight", "BrowsEyesOpenVeryWide", "MouthExprSmile", "NeckLookUpSlight", "BodySitNormal");
-                        return this.Yield(3, this.ro.StartCoroutine_Auto(this.ro.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0290_010M", "You bet!")));
-                    case 3:
-                        return this.Yield(4, this.ro.StartCoroutine(Utils.skippableWaitForSeconds(0.5f)));
-                    case 4:
-                        this.ro.m_kMalkaAnimator.pose(0.25f, "EyesLookRight", "BrowsEyesHalfClosed", "MouthExprSmile", "NeckTiltLeftSlight", "BodySitNormal");
-                        return this.Yield(5, this.ro.StartCoroutine_Auto(this.ro.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0290_020M", "And I think I'm going to show you an even better time than you expect.")));
-                    case 5:
-                        this.ro.m_kMalkaAnimator.pose(0.25f, "EyesLookRight", "BrowsNormal", "MouthExprSmile", "NeckTiltLeftSlight", "BodySitNormal");
-                        this.ro.StartCoroutine(AudioUtils.startMusicFromResource("sound/music/EndCredits", 0.8f, true));
-                        return this.Yield(6, this.ro.StartCoroutine(Utils.skippableWaitForSeconds(0.35f)));
-                    case 6:
-                        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3");
-                        return this.Yield(7, this.ro.StartCoroutine_Auto(this.ro.m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0290_030G", "That's okay;")));
-                    case 7:
-                        return this.Yield(8, this.ro.StartCoroutine(Utils.skippableWaitForSeconds(0.25f)));
-                    case 8:
-                        return this.Yield(9, this.ro.StartCoroutine_Auto(this.ro.m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0290_040G", "I'm not expecting all that much.")));
-                    case 9:
-                        this.ro.m_kMalkaAnimator.pose(0.5f, "EyesLookLeftSlight", "BrowsEyesHalfClosed", "MouthNormal", "NeckLookLeftSlight", "BodySitNormal");
-                        return this.Yield(10, this.ro.StartCoroutine(Utils.skippableWaitForSeconds(0.4f)));
-                    case 10:
-                        return this.Yield(11, this.ro.StartCoroutine_Auto(this.ro.m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0290_050G", "Besides, I know exactly how it's going to go.")));
-                    case 11:
-                        this.ro.m_kMalkaAnimator.pose(0.3f, "EyesNormal", "BrowsNormal", "MouthNormal", "NeckTiltRightSlight", "BodySitNormal");
-                        return this.Yield(12, this.ro.StartCoroutine(Utils.skippableWaitForSeconds(0.4f)));
-                    case 12:
-                        this.ro.m_kMalkaAnimator.pose(0.4f, "EyesLookRightSlight", "BrowsQuirkRight", "MouthNormal", "NeckNormal", "BodySitNormal");
-                        return this.Yield(13, this.ro.StartCoroutine_Auto(this.ro.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0290_060M", "How's that?")));
-                    case 13:
-                        return this.Yield(14, this.ro.StartCoroutine(Utils.skippableWaitForSeconds(0.3f)));
-                    case 14:
-                        return this.Yield(15, this.ro.StartCoroutine_Auto(this.ro.m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0290_070G", "I'm omnipotent and I exist outside of time.")));
-                    case 15:
-                        return this.Yield(16, this.ro.StartCoroutine(Utils.skippableWaitForSeconds(0.3f)));
-                    case 16:
-                        this.ro.m_kMalkaAnimator.pose(0.4f, "EyesLookLeftSlight", "BrowsNormal", "MouthNormal", "NeckLookDownSlight", "BodySitNormal");
-                        return this.Yield(17, this.ro.StartCoroutine_Auto(this.ro.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0290_080M", "Oh. Right.")));
-                    case 17:
-                        return this.Yield(18, this.ro.StartCoroutine(Utils.skippableWaitForSeconds(0.4f)));
-                    case 18:
-                        this.ro.StartCoroutine_Auto(this.ro.moveFromToByReference(CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/MobileCamera").gameObject, CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/Camera3").gameObject, CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/Camera3AfterCeilingPan").gameObject, 13f));
-                        return this.Yield(19, this.ro.StartCoroutine_Auto(this.ro.m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0290_090G", "Actually, come think to think of it, I exist outside of space, too.")));
-                    case 19:
-                        return this.Yield(20, this.ro.StartCoroutine(Utils.skippableWaitForSeconds(0.3f)));
-                    case 20:
-                        this.ro.m_kMalkaAnimator.pose(0.4f, "EyesLookUpSlight", "BrowsEyesThirdClosed", "MouthNormal", "NeckNormal", "BodySitNormal");
-                        return this.Yield(21, this.ro.StartCoroutine_Auto(this.ro.m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0290_100G", "That could pose a problem for this venture.")));
-                    case 21:
-                        return this.Yield(22, this.ro.StartCoroutine(Utils.skippableWaitForSeconds(0.3f)));
-                    case 22:
-                        this.ro.m_kMalkaAnimator.pose(0.4f, "EyesNormal", "BrowsEyesOpenVeryWide", "MouthExprSmile", "NeckLookDownSlight", "BodySitNormal");
-                        return this.Yield(23, this.ro.StartCoroutine_Auto(this.ro.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0290_110M", "Wow, I can't believe I'm going to have sex with God.")));
-                    case 23:
-                        return this.Yield(24, this.ro.StartCoroutine(Utils.skippableWaitForSeconds(0.2f)));
-                    case 24:
-                        return this.Yield(25, this.ro.StartCoroutine_Auto(this.ro.m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0290_120G", "How exactly are we going to work this? Maybe this wasn't well thought out.")));
-                    case 25:
-                        return this.Yield(26, this.ro.StartCoroutine(Utils.skippableWaitForSeconds(0.2f)));
-                    case 26:
-                        return this.Yield(27, this.ro.StartCoroutine_Auto(this.ro.m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0290_130M", "I never liked that stupid cat anyway.")));
-                    case 27:
-                        return this.Yield(28, this.ro.StartCoroutine_Auto(this.ro.fadeOut(2f)));
-                    case 28:
-                        this.ro.StartCoroutine_Auto(this.ro.sceneCredits());
-                        this.YieldDefault(1);
-                        return false;
-                    default:
-                        return this.YieldDefault(2);
-                }
-            }
-        }
-    }
-
     [System.Serializable]
     internal sealed class fo : Boo.Lang.GenericGenerator<UnityEngine.Coroutine>
     {
@@ -361,28 +273,6 @@ public partial class FeatureSceneGroup : SceneGroup
                         this.owner.m_kMalkaAnimator.pose(1f, "EyesLookDown", "BrowsSad", "MouthNormal", "NeckLookUpSlight", "BodySitLeanForward");
                         return this.Yield(2, this.owner.StartCoroutine(Utils.skippableWaitForSeconds(1.85f)));
                 }
-            }
-        }
-    }
-    [System.Serializable]
-    internal sealed partial class fw : Boo.Lang.GenericGenerator<UnityEngine.Coroutine>
-    {
-        internal FeatureSceneGroup rx;
-        public fw(FeatureSceneGroup self_)
-        {
-            this.rx = self_;
-        }
-        public override System.Collections.Generic.IEnumerator<UnityEngine.Coroutine> GetEnumerator()
-        {
-            return new FeatureSceneGroup.fw.fx(this.rx);
-        }
-        [System.Serializable]
-        internal sealed partial class fx : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.Coroutine>, System.Collections.IEnumerator
-        {
-            internal FeatureSceneGroup ry;
-            public fx(FeatureSceneGroup self_)
-            {
-                this.ry = self_;
             }
         }
     }
