@@ -24,7 +24,7 @@ public class Player
 
     public bool quit { get { return Engine.ms_bQuit; } }
 
-    // The choices on screen now, in order; none in the frame after one was clicked.
+    // The choices on screen now, in order; none once one is clicked, until the next frame shows them.
     public List<string> choices()
     {
         return m_bClicked ? new List<string>() : m_kChoices;
@@ -39,8 +39,10 @@ public class Player
             Levels.load(Engine.ms_sLevelToLoad);
             Engine.ms_sLevelToLoad = null;
         }
-        m_bClicked = false;
         show();
+        if (m_bClicked)
+            m_kChoices.Clear();
+        m_bClicked = false;
     }
 
     // Clicks the choice at that number (1 for the first) in the next frame.
