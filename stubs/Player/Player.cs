@@ -41,7 +41,10 @@ public class Player
         }
         show();
         if (m_bClicked)
+        {
             m_kChoices.Clear();
+            m_kShown.Clear();    // what is offered again after a click is shown again
+        }
         m_bClicked = false;
     }
 
