@@ -164,7 +164,8 @@ public class GameTests
         TorqueCoordinatesToUnityCoordinates.m_bActive = true;
         kPlay.m_kPlayer.step();
         TorqueCoordinatesToUnityCoordinates.m_bActive = false;
-        Assert.Equal("(1, 3, 2)", kTorque.transform.position.ToString());
+        Vector3 kPosition = kTorque.transform.position;
+        Assert.Equal(new float[] { 1, 3, 2 }, new float[] { kPosition.x, kPosition.y, kPosition.z });
         Quaternion kRotation = kTorque.transform.rotation;    // 180 degrees about up, after 90 about up
         Assert.Equal(0.7071, kRotation.y, 3);
         Assert.Equal(-0.7071, kRotation.w, 3);

@@ -3,8 +3,8 @@ namespace UnityEngine
 {
     public class GUIStyle
     {
-        public float m_fCharacterWidth = 10.0f;
-        public float m_fLineHeight = 20.0f;
+        private const float ms_fCharacterWidth = 10.0f;
+        private const float ms_fLineHeight = 20.0f;
 
         public Vector2 CalcSize(GUIContent kContent)
         {
@@ -12,7 +12,7 @@ namespace UnityEngine
             int iWidest = 0;
             foreach (string sLine in pLines)
                 iWidest = System.Math.Max(iWidest, sLine.Length);
-            return new Vector2(iWidest * m_fCharacterWidth, pLines.Length * m_fLineHeight);
+            return new Vector2(iWidest * ms_fCharacterWidth, pLines.Length * ms_fLineHeight);
         }
     }
 }

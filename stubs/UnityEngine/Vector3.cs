@@ -20,10 +20,5 @@ namespace UnityEngine
         {
             return new Vector3(kFrom.x + (kTo.x - kFrom.x) * fT, kFrom.y + (kTo.y - kFrom.y) * fT, kFrom.z + (kTo.z - kFrom.z) * fT);
         }
-
-        public override string ToString()
-        {
-            return "(" + x + ", " + y + ", " + z + ")";
-        }
     }
 }
