@@ -49,12 +49,12 @@ public class SceneGroup : MonoBehaviour
 
   protected IEnumerator fadeIn( float fSeconds )
   {
-    return interpolate( fSeconds, delegate( float fRatio ) { m_fFadingOverlayAlpha = 1.0f - fRatio; } );
+    return Utils.skippableInterpolate( fSeconds, delegate( float fRatio ) { m_fFadingOverlayAlpha = 1.0f - fRatio; } );
   }
 
   protected IEnumerator fadeOut( float fSeconds )
   {
-    return interpolate( fSeconds, delegate( float fRatio ) { m_fFadingOverlayAlpha = fRatio; } );
+    return Utils.skippableInterpolate( fSeconds, delegate( float fRatio ) { m_fFadingOverlayAlpha = fRatio; } );
   }
 
   // Places the object where the marker object at that path stands.
@@ -79,7 +79,7 @@ public class SceneGroup : MonoBehaviour
   {
     Vector3    kFromPosition = kFrom.transform.position;
     Quaternion kFromRotation = kFrom.transform.rotation;
-    return interpolate( fSeconds, delegate( float fRatio )
+    return Utils.skippableInterpolate( fSeconds, delegate( float fRatio )
     {
       kObject.transform.position = Vector3.Lerp( kFromPosition, kTo.transform.position, fRatio );
       kObject.transform.rotation = Quaternion.Lerp( kFromRotation, kTo.transform.rotation, fRatio );
@@ -88,7 +88,7 @@ public class SceneGroup : MonoBehaviour
 
   protected IEnumerator fadeGuiTexture( GUITexture kTexture, float fFromAlpha, float fToAlpha, float fSeconds )
   {
-    return interpolate( fSeconds, delegate( float fRatio )
+    return Utils.skippableInterpolate( fSeconds, delegate( float fRatio )
     {
       Color kColor = kTexture.color;
       kColor.a = fFromAlpha + ( fToAlpha - fFromAlpha ) * fRatio;
@@ -98,26 +98,12 @@ public class SceneGroup : MonoBehaviour
 
   protected IEnumerator fadeGuiText( GUIText kText, float fFromAlpha, float fToAlpha, float fSeconds )
   {
-    return interpolate( fSeconds, delegate( float fRatio )
+    return Utils.skippableInterpolate( fSeconds, delegate( float fRatio )
     {
       Color kColor = kText.material.color;
       kColor.a = fFromAlpha + ( fToAlpha - fFromAlpha ) * fRatio;
       kText.material.color = kColor;
     } );
-  }
-
-  // Applies the ratio of the time gone by, frame by frame, over that much game time; it ends at once
-  // while the scene segment is being skipped.
-  protected IEnumerator interpolate( float fSeconds, System.Action<float> kApply )
-  {
-    float fTime = 0.0f;
-    while( fTime < fSeconds && !SceneSegmentSkipper.isCurrentlySkipping() )
-    {
-      kApply( fTime / fSeconds );
-      yield return null;
-      fTime += Time.deltaTime;
-    }
-    kApply( 1.0f );
   }
 
   // The steps that the groups play.
