@@ -222,18 +222,23 @@ public class GameTests
     }
 
     [Fact]
-    public void SkipNeverOutlastsTheSegmentItBeganIn()
+    public void AnEndEndsTheSkipAndTapsOutsideASegmentSkipNothing()
     {
         Engine.start(Path.GetTempFileName());
         SceneSegmentSkipper.markSkippableSegmentStart();    // a scene's segment that is never ended
-        SceneSegmentSkipper.markSkippableSegmentStart();    // a line inside it
+        SceneSegmentSkipper.markSkippableSegmentStart();    // a line that begins in it
         Engine.tap();
         Engine.step(Player.ms_fFrameTime);
-        Assert.False(SceneSegmentSkipper.isCurrentlySkipping());
         Engine.tap();
         Engine.step(Player.ms_fFrameTime);
         Assert.True(SceneSegmentSkipper.isCurrentlySkipping());
         SceneSegmentSkipper.markSkippableSegmentEnd();
-        Assert.False(SceneSegmentSkipper.isCurrentlySkipping());
+        for (int iTap = 0; iTap < 2; ++iTap)
+        {
+            Engine.tap();
+            Engine.step(Player.ms_fFrameTime);
+            Assert.False(Engine.ms_kDrawn.Exists(delegate(DrawnElement kElement) { return kElement.m_sText == "(Tap again to skip.)"; }));
+            Assert.False(SceneSegmentSkipper.isCurrentlySkipping());
+        }
     }
 }

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 // Lets the player skip a scene segment: during a segment a tap asks to tap again, and a second tap
-// skips to the end of that segment. Segments nest (a line of speech inside a scene's segment), and a
-// skip never outlasts the segment it began in.
+// skips to the end of that segment. A start while a segment is open leaves it open; an end closes it
+// and ends the prompt and the skip.
 [System.Serializable]
 public class SceneSegmentSkipper : MonoBehaviour {
 	public virtual void  Awake (){
@@ -21,47 +21,35 @@ public class SceneSegmentSkipper : MonoBehaviour {
 	}
 	
 	public static void  markSkippableSegmentStart (){
-		++getInstance().m_iSegmentDepth;
+		getInstance().m_bInSegment = true;
 	}
 	
 	public static void  markSkippableSegmentEnd (){
-		SceneSegmentSkipper kSkipper = getInstance();
-		if (kSkipper.m_iSkippingDepth >= kSkipper.m_iSegmentDepth){
-			kSkipper.m_iSkippingDepth = 0;
-		}
-		if (kSkipper.m_iPromptDepth >= kSkipper.m_iSegmentDepth){
-			kSkipper.m_iPromptDepth = 0;
-		}
-		--kSkipper.m_iSegmentDepth;
+		clearSkippableSegments();
 	}
 	
 	public static bool isCurrentlySkipping (){
-		return getInstance().m_iSkippingDepth > 0;
+		return getInstance().m_bSkipping;
 	}
 	
-	// Ends every segment, for a scene group that is cleaned up in the middle of one.
+	// Ends the segment, for a scene group that is cleaned up in the middle of one.
 	public static void  clearSkippableSegments (){
 		SceneSegmentSkipper kSkipper = getInstance();
-		kSkipper.m_iSegmentDepth = 0;
-		kSkipper.m_iPromptDepth = 0;
-		kSkipper.m_iSkippingDepth = 0;
+		kSkipper.m_bInSegment = false;
+		kSkipper.m_bShowingPrompt = false;
+		kSkipper.m_bSkipping = false;
 	}
 	
 	public virtual void  Update (){
-		if (m_iSegmentDepth == 0 || m_iSkippingDepth > 0 || !Input.GetMouseButtonDown(0)){
+		if (!m_bInSegment || m_bSkipping || !Input.GetMouseButtonDown(0)){
 			return;
 		}
-		if (m_iPromptDepth > 0){
-			m_iSkippingDepth = m_iPromptDepth;
-			m_iPromptDepth = 0;
-		}
-		else{
-			m_iPromptDepth = m_iSegmentDepth;
-		}
+		m_bSkipping = m_bShowingPrompt;
+		m_bShowingPrompt = !m_bShowingPrompt;
 	}
 	
 	public virtual void  OnGUI (){
-		if (m_iPromptDepth > 0){
+		if (m_bShowingPrompt){
 			GUI.depth = GuiConsts.ms_iClickToSkipGuiDepth;
 			GUI.Label(new Rect(0, 0, Screen.width, 30), StringManager.getInstance().getString("SKIP_TEXT"));
 		}
@@ -69,7 +57,7 @@ public class SceneSegmentSkipper : MonoBehaviour {
 	
 	[System.NonSerialized]
 	private static SceneSegmentSkipper ms_kInstance;
-	protected int m_iSegmentDepth;    // How many segments are open now.
-	protected int m_iPromptDepth;     // The segment that the prompt to tap again is shown for, 0 if none.
-	protected int m_iSkippingDepth;   // The segment being skipped, 0 if none.
+	protected bool m_bInSegment;
+	protected bool m_bShowingPrompt;   // Asking the player to tap again to skip.
+	protected bool m_bSkipping;
 }
