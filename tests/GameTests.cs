@@ -92,7 +92,8 @@ public class GameTests
         Assert.Equal("Just who are you, anyway?, Just get on with it, will ya?", string.Join(", ", kPlay.m_kPlayer.choices()));
         kPlay.choose("Just get on with it, will ya?");
         kPlay.choose("Blasphemers! I'm outta here!");
-        kPlay.until(delegate() { return kPlay.sceneGroup is OpeningCreditsSceneGroup; });
+        kPlay.until(delegate() { return !(kPlay.sceneGroup is IntroSceneGroup); });
+        Assert.IsType<MainMenuSceneGroup>(kPlay.sceneGroup);
 
         kPlay.choose("Play");
         kPlay.choose("Just who are you, anyway?");

@@ -607,6 +607,6 @@ public class IntroSceneGroup : SceneGroup
 		
 		yield return StartCoroutine( fadeOut( 2.0f ) );		
 
-		SceneGroupManager.getInstance().setCurrentSceneGroup( SceneGroupManager.getInstance()._openingCreditsSceneGroup );
+		SceneGroupManager.getInstance().setCurrentSceneGroup( SceneGroupManager.getInstance()._mainMenuSceneGroup );
 	}
 }
