@@ -6,26 +6,26 @@ using UnityEngine;
 public partial class FeatureSceneGroup : SceneGroup
 {
     [Serializable]
-    internal sealed class em : GenericGenerator<Coroutine>
+    internal sealed class Scene210Generator : GenericGenerator<Coroutine>
     {
         internal FeatureSceneGroup owner;
 
-        public em(FeatureSceneGroup self_)
+        public Scene210Generator(FeatureSceneGroup self_)
         {
             owner = self_;
         }
 
         public override IEnumerator<Coroutine> GetEnumerator()
         {
-            return new en(owner);
+            return new GeneratorEnumerator(owner);
         }
 
         [Serializable]
-        internal sealed class en : GenericGeneratorEnumerator<Coroutine>, IEnumerator
+        internal sealed class GeneratorEnumerator : GenericGeneratorEnumerator<Coroutine>, IEnumerator
         {
             internal FeatureSceneGroup owner;
 
-            public en(FeatureSceneGroup self_)
+            public GeneratorEnumerator(FeatureSceneGroup self_)
             {
                 owner = self_;
             }
@@ -64,15 +64,15 @@ public partial class FeatureSceneGroup : SceneGroup
     }
 
     [Serializable]
-    internal sealed class eo : GenericGenerator<object>
+    internal sealed class PlayerChoice57Generator : GenericGenerator<object>
     {
         public override IEnumerator<object> GetEnumerator()
         {
-            return new ep();
+            return new GeneratorEnumerator();
         }
 
         [Serializable]
-        internal sealed class ep : GenericGeneratorEnumerator<object>, IEnumerator
+        internal sealed class GeneratorEnumerator : GenericGeneratorEnumerator<object>, IEnumerator
         {
             public override bool MoveNext()
             {
@@ -94,26 +94,26 @@ public partial class FeatureSceneGroup : SceneGroup
     }
 
     [Serializable]
-    internal sealed class eq : GenericGenerator<Coroutine>
+    internal sealed class Scene215Generator : GenericGenerator<Coroutine>
     {
         internal FeatureSceneGroup owner;
 
-        public eq(FeatureSceneGroup self_)
+        public Scene215Generator(FeatureSceneGroup self_)
         {
             owner = self_;
         }
 
         public override IEnumerator<Coroutine> GetEnumerator()
         {
-            return new er(owner);
+            return new GeneratorEnumerator(owner);
         }
 
         [Serializable]
-        internal sealed class er : GenericGeneratorEnumerator<Coroutine>, IEnumerator
+        internal sealed class GeneratorEnumerator : GenericGeneratorEnumerator<Coroutine>, IEnumerator
         {
             internal FeatureSceneGroup owner;
 
-            public er(FeatureSceneGroup self_)
+            public GeneratorEnumerator(FeatureSceneGroup self_)
             {
                 owner = self_;
             }
@@ -162,26 +162,26 @@ public partial class FeatureSceneGroup : SceneGroup
     }
 
     [Serializable]
-    internal sealed class es : GenericGenerator<Coroutine>
+    internal sealed class Scene220Generator : GenericGenerator<Coroutine>
     {
         internal FeatureSceneGroup owner;
 
-        public es(FeatureSceneGroup self_)
+        public Scene220Generator(FeatureSceneGroup self_)
         {
             owner = self_;
         }
 
         public override IEnumerator<Coroutine> GetEnumerator()
         {
-            return new et(owner);
+            return new GeneratorEnumerator(owner);
         }
 
         [Serializable]
-        internal sealed class et : GenericGeneratorEnumerator<Coroutine>, IEnumerator
+        internal sealed class GeneratorEnumerator : GenericGeneratorEnumerator<Coroutine>, IEnumerator
         {
             internal FeatureSceneGroup owner;
 
-            public et(FeatureSceneGroup self_)
+            public GeneratorEnumerator(FeatureSceneGroup self_)
             {
                 owner = self_;
             }
@@ -229,26 +229,26 @@ public partial class FeatureSceneGroup : SceneGroup
     }
 
     [Serializable]
-    internal sealed class eu : GenericGenerator<object>
+    internal sealed class PlayerChoice60Generator : GenericGenerator<object>
     {
         internal FeatureSceneGroup owner;
 
-        public eu(FeatureSceneGroup self_)
+        public PlayerChoice60Generator(FeatureSceneGroup self_)
         {
             owner = self_;
         }
 
         public override IEnumerator<object> GetEnumerator()
         {
-            return new ev(owner);
+            return new GeneratorEnumerator(owner);
         }
 
         [Serializable]
-        internal sealed class ev : GenericGeneratorEnumerator<object>, IEnumerator
+        internal sealed class GeneratorEnumerator : GenericGeneratorEnumerator<object>, IEnumerator
         {
             internal FeatureSceneGroup owner;
 
-            public ev(FeatureSceneGroup self_)
+            public GeneratorEnumerator(FeatureSceneGroup self_)
             {
                 owner = self_;
             }
@@ -277,26 +277,26 @@ public partial class FeatureSceneGroup : SceneGroup
     }
 
     [Serializable]
-    internal sealed class ew : GenericGenerator<Coroutine>
+    internal sealed class Scene230Generator : GenericGenerator<Coroutine>
     {
         internal FeatureSceneGroup owner;
 
-        public ew(FeatureSceneGroup self_)
+        public Scene230Generator(FeatureSceneGroup self_)
         {
             owner = self_;
         }
 
         public override IEnumerator<Coroutine> GetEnumerator()
         {
-            return new ex(owner);
+            return new GeneratorEnumerator(owner);
         }
 
         [Serializable]
-        internal sealed class ex : GenericGeneratorEnumerator<Coroutine>, IEnumerator
+        internal sealed class GeneratorEnumerator : GenericGeneratorEnumerator<Coroutine>, IEnumerator
         {
             internal FeatureSceneGroup owner;
 
-            public ex(FeatureSceneGroup self_)
+            public GeneratorEnumerator(FeatureSceneGroup self_)
             {
                 owner = self_;
             }
@@ -342,26 +342,26 @@ public partial class FeatureSceneGroup : SceneGroup
     }
 
     [Serializable]
-    internal sealed class ey : GenericGenerator<Coroutine>
+    internal sealed class Scene240Generator : GenericGenerator<Coroutine>
     {
         internal FeatureSceneGroup owner;
 
-        public ey(FeatureSceneGroup self_)
+        public Scene240Generator(FeatureSceneGroup self_)
         {
             owner = self_;
         }
 
         public override IEnumerator<Coroutine> GetEnumerator()
         {
-            return new ez(owner);
+            return new GeneratorEnumerator(owner);
         }
 
         [Serializable]
-        internal sealed class ez : GenericGeneratorEnumerator<Coroutine>, IEnumerator
+        internal sealed class GeneratorEnumerator : GenericGeneratorEnumerator<Coroutine>, IEnumerator
         {
             internal FeatureSceneGroup owner;
 
-            public ez(FeatureSceneGroup self_)
+            public GeneratorEnumerator(FeatureSceneGroup self_)
             {
                 owner = self_;
             }

@@ -4,22 +4,22 @@ using System.Collections;
 public partial class FeatureSceneGroup : SceneGroup
 {
     [System.Serializable]
-    internal sealed class fo : Boo.Lang.GenericGenerator<UnityEngine.Coroutine>
+    internal sealed class Scene300Generator : Boo.Lang.GenericGenerator<UnityEngine.Coroutine>
     {
         internal FeatureSceneGroup owner;
-        public fo(FeatureSceneGroup self_)
+        public Scene300Generator(FeatureSceneGroup self_)
         {
             this.owner = self_;
         }
         public override System.Collections.Generic.IEnumerator<UnityEngine.Coroutine> GetEnumerator()
         {
-            return new FeatureSceneGroup.fo.fp(this.owner);
+            return new GeneratorEnumerator(this.owner);
         }
         [System.Serializable]
-        internal sealed class fp : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.Coroutine>, System.Collections.IEnumerator
+        internal sealed class GeneratorEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.Coroutine>, System.Collections.IEnumerator
         {
             internal FeatureSceneGroup owner;
-            public fp(FeatureSceneGroup self_)
+            public GeneratorEnumerator(FeatureSceneGroup self_)
             {
                 this.owner = self_;
             }
@@ -97,22 +97,22 @@ public partial class FeatureSceneGroup : SceneGroup
         }
     }
     [System.Serializable]
-    internal sealed class fq : Boo.Lang.GenericGenerator<UnityEngine.Coroutine>
+    internal sealed class Scene310Generator : Boo.Lang.GenericGenerator<UnityEngine.Coroutine>
     {
         internal FeatureSceneGroup owner;
-        public fq(FeatureSceneGroup self_)
+        public Scene310Generator(FeatureSceneGroup self_)
         {
             this.owner = self_;
         }
         public override System.Collections.Generic.IEnumerator<UnityEngine.Coroutine> GetEnumerator()
         {
-            return new FeatureSceneGroup.fq.fr(this.owner);
+            return new GeneratorEnumerator(this.owner);
         }
         [System.Serializable]
-        internal sealed class fr : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.Coroutine>, System.Collections.IEnumerator
+        internal sealed class GeneratorEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.Coroutine>, System.Collections.IEnumerator
         {
             internal FeatureSceneGroup owner;
-            public fr(FeatureSceneGroup self_)
+            public GeneratorEnumerator(FeatureSceneGroup self_)
             {
                 this.owner = self_;
             }
@@ -199,22 +199,22 @@ public partial class FeatureSceneGroup : SceneGroup
         }
     }
     [System.Serializable]
-    internal sealed class fs : Boo.Lang.GenericGenerator<UnityEngine.Coroutine>
+    internal sealed class SceneCreditsGenerator : Boo.Lang.GenericGenerator<UnityEngine.Coroutine>
     {
         internal FeatureSceneGroup owner;
-        public fs(FeatureSceneGroup self_)
+        public SceneCreditsGenerator(FeatureSceneGroup self_)
         {
             this.owner = self_;
         }
         public override System.Collections.Generic.IEnumerator<UnityEngine.Coroutine> GetEnumerator()
         {
-            return new FeatureSceneGroup.fs.ft(this.owner);
+            return new GeneratorEnumerator(this.owner);
         }
         [System.Serializable]
-        internal sealed class ft : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.Coroutine>, System.Collections.IEnumerator
+        internal sealed class GeneratorEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.Coroutine>, System.Collections.IEnumerator
         {
             internal FeatureSceneGroup owner;
-            public ft(FeatureSceneGroup self_)
+            public GeneratorEnumerator(FeatureSceneGroup self_)
             {
                 this.owner = self_;
             }
@@ -240,22 +240,22 @@ public partial class FeatureSceneGroup : SceneGroup
         }
     }
     [System.Serializable]
-    internal sealed class fu : Boo.Lang.GenericGenerator<UnityEngine.Coroutine>
+    internal sealed class MalkaSadGlanceGenerator : Boo.Lang.GenericGenerator<UnityEngine.Coroutine>
     {
         internal FeatureSceneGroup owner;
-        public fu(FeatureSceneGroup self_)
+        public MalkaSadGlanceGenerator(FeatureSceneGroup self_)
         {
             this.owner = self_;
         }
         public override System.Collections.Generic.IEnumerator<UnityEngine.Coroutine> GetEnumerator()
         {
-            return new FeatureSceneGroup.fu.fv(this.owner);
+            return new GeneratorEnumerator(this.owner);
         }
         [System.Serializable]
-        internal sealed class fv : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.Coroutine>, System.Collections.IEnumerator
+        internal sealed class GeneratorEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.Coroutine>, System.Collections.IEnumerator
         {
             internal FeatureSceneGroup owner;
-            public fv(FeatureSceneGroup self_)
+            public GeneratorEnumerator(FeatureSceneGroup self_)
             {
                 this.owner = self_;
             }
