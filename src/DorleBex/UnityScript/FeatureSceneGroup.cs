@@ -256,7 +256,7 @@ public partial class FeatureSceneGroup : SceneGroup
 
 		SceneSegmentSkipper.markSkippableSegmentEnd ();
 
-		this.StartCoroutine (playTimaPreludeMockup());
+		this.StartCoroutine (malkaStartleAndTurn());
 
 		m_kGod.SetActiveRecursively (true);
 		StartCoroutine (this.m_kGodAnimator.playAnimation (GodAnimator.m_iHoverThreadSlot,

@@ -24,7 +24,7 @@ public partial class FeatureSceneGroup : SceneGroup {
         yield return StartCoroutine(Utils.skippableWaitForSeconds(0.3f));
 
         CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3");
-        StartCoroutine(playMalkaPullPush());
+        StartCoroutine(malkaShockedReaction());
         yield return StartCoroutine(m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0270_040G", "Why don't we skip the preliminaries?"));
 
         yield return StartCoroutine(Utils.skippableWaitForSeconds(0.3f));
@@ -274,22 +274,6 @@ public partial class FeatureSceneGroup : SceneGroup {
         m_kMalkaAnimator.pose(1.25f, "EyesLookRightSlight", "BrowsSad", "MouthNormal", "NeckNormal", "BodySitLeanForward");
     }
 
-    internal IEnumerator malkaStartleAndTurn() {
-        m_kMalkaAnimator.pose(0.1f, "EyesNormal", "BrowsEyesOpenVeryWide", "MouthClosed", "NeckLookRightSlight", "BodySitLeanForward");
-        yield return StartCoroutine(Utils.skippableWaitForSeconds(0.1f));
-
-        m_kMalkaAnimator.pose(0.25f, "EyesNormal", "BrowsEyesOpenVeryWide", "MouthClosed", "NeckNormal", "BodySitNormal");
-        yield return StartCoroutine(Utils.skippableWaitForSeconds(0.75f));
-
-        m_kMalkaAnimator.pose(0.25f, "EyesNormal", "BrowsMad", "MouthClosed", "NeckNormal", "BodySitNormal");
-        yield return StartCoroutine(Utils.skippableWaitForSeconds(0.75f));
-
-        m_kMalkaAnimator.pose(0.75f, "EyesLookLeft", "BrowsMad", "MouthClosed", "NeckLookLeftSlight", "BodySitNormal");
-        yield return StartCoroutine(Utils.skippableWaitForSeconds(1.0f));
-
-        StartCoroutine(moveFromTo(this.m_kMalka, "/FeaturePresentation/MalkaStart", "/FeaturePresentation/MalkaTurnLeft20", 1.5f));
-    }
-
     internal IEnumerator godDescendToMalka() {
 		SceneSegmentSkipper.markSkippableSegmentStart();
         yield return StartCoroutine(Utils.skippableWaitForSeconds(0.75f));
@@ -311,28 +295,5 @@ public partial class FeatureSceneGroup : SceneGroup {
         yield return StartCoroutine(Utils.skippableWaitForSeconds(1.25f));
 
         CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3");
-    }
-
-    internal IEnumerator malkaLookAround() {
-        yield return StartCoroutine(Utils.skippableWaitForSeconds(0.125f));
-        m_kMalkaAnimator.pose(0.2f, "EyesLookLeftSlight", "BrowsEyesOpenWide", "MouthNormal", "NeckLookRightSlight", "BodySitNormal");
-        yield return StartCoroutine(Utils.skippableWaitForSeconds(0.21f));
-        m_kMalkaAnimator.pose(0.4f, "EyesLookRightSlight", "BrowsEyesOpenWide", "MouthNormal", "NeckLookLeftSlight", "BodySitNormal");
-        yield return StartCoroutine(Utils.skippableWaitForSeconds(0.41f));
-        m_kMalkaAnimator.pose(0.4f, "EyesLookLeftSlight", "BrowsEyesOpenWide", "MouthNormal", "NeckLookRightSlight", "BodySitNormal");
-        yield return StartCoroutine(Utils.skippableWaitForSeconds(0.41f));
-        m_kMalkaAnimator.pose(0.2f, "EyesNormal", "BrowsEyesOpenWide", "MouthNormal", "NeckNormal", "BodySitNormal");
-    }
-
-    internal IEnumerator malkaShockedReaction() {
-        yield return StartCoroutine(Utils.skippableWaitForSeconds(1.5f));
-        m_kMalkaAnimator.pose(0.5f, "EyesLookRight", "BrowsNormal", "MouthNormal", "NeckLookLeftSlight", "BodySitNormal");
-        yield return StartCoroutine(Utils.skippableWaitForSeconds(1.5f));
-
-        m_kMalkaAnimator.pose(0.2f, "EyesLookRightSlight", "BrowsEyesOpenVeryWide", "MouthOpenWide", "NeckLookLeftSlight", "BodySitNormal");
-        yield return StartCoroutine(Utils.skippableWaitForSeconds(3.0f));
-        CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3MalkaCloseup");
-        StartCoroutine(moveFromTo(this.m_kMalka, "/FeaturePresentation/MalkaTurnRight45", "/FeaturePresentation/MalkaTurnRight20", 0.5f));
-        m_kMalkaAnimator.pose(0.5f, "EyesLookRight", "BrowsEyesOpenVeryWide", "MouthOpenWide", "NeckNormal", "BodySitNormal");
     }
 }

@@ -2,37 +2,6 @@ using System.Collections;
 using UnityEngine;
 
 public partial class FeatureSceneGroup : SceneGroup {
-	public virtual IEnumerator scene255() {
-		CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3MalkaMedium");
-
-		this.setPosition(this.m_kMalka, "/FeaturePresentation/MalkaTurnRight45");
-		this.setPosition(this.m_kGod, "/FeaturePresentation/GodNearMalkaRight");
-		this.m_kMalkaAnimator.pose(0.5F, "EyesLookUpSlight", "BrowsMad", "MouthNormal", "NeckLookDownSlight", "BodySitNormal");
-		yield return StartCoroutine(m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0250_010M", "You're a monster."));
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(0.4F));
-
-		CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3GodCloseup");
-		yield return StartCoroutine(m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0250_020G", "You're certainly entitled to think of Me that way"));
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(0.15F));
-		yield return StartCoroutine(m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0250_030G", "if it will make you feel any better."));
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(0.4F));
-
-		CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3MalkaMedium");
-		this.m_kMalkaAnimator.pose(0.5F, "EyesNormal", "BrowsNormal", "MouthNormal", "NeckTiltLeftSlight", "BodySitNormal");
-		yield return StartCoroutine(m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0250_040M", "You don't deny it, then?"));
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(0.4F));
-
-		CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3GodCloseup");
-		yield return StartCoroutine(m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0250_050G", "Why should I?"));
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(0.3F));
-		yield return StartCoroutine(m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0250_060G", "It's not like you're in a position to judge me."));
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(0.3F));
-		yield return StartCoroutine(m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0250_070G", "Don't forget that I'm the one who gets to define morality."));
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(0.2F));
-
-		CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3");
-		StartCoroutine(playerChoice65());
-	}
 	public virtual IEnumerator scene260() {
 		CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3MalkaMedium");
 

@@ -4,7 +4,7 @@ using UnityEngine;
 
 public partial class FeatureSceneGroup : SceneGroup
 {
-	public IEnumerator playTimaPreludeMockup () {
+	public IEnumerator malkaStartleAndTurn () {
 		PlayerControl.getInstance().EnableFeaturePresentationMode = true;
 		
 		m_kMalkaAnimator.pose(0.1f, "EyesNormal", "BrowsEyesOpenVeryWide", "MouthClosed", "NeckNormal", "BodySitNormal");
@@ -25,14 +25,6 @@ public partial class FeatureSceneGroup : SceneGroup
 		StartCoroutine( moveFromTo(m_kMalka, "/FeaturePresentation/MalkaStart", "/FeaturePresentation/MalkaTurnLeft20", 1.5f) );
 	}
 
-	public IEnumerator playSkyLightMockup () {
-		
-		SceneSegmentSkipper.markSkippableSegmentStart();
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(0.75f));
-		
-		StartCoroutine( moveFromTo(m_kGod, "/FeaturePresentation/GodAbove", "/FeaturePresentation/GodNearMalkaRight", 1.0f) );
-	}
-	
 	public IEnumerator playMalkaLookDown () {
 		
 		// Just reset these
@@ -46,22 +38,6 @@ public partial class FeatureSceneGroup : SceneGroup
 		yield return StartCoroutine(Utils.skippableWaitForSeconds(0.75f));
 		
 		yield break;
-	}
-	
-	public IEnumerator playMalkaLookUp () {
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(0.1f));
-
-		CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3MalkaMedium");
-		m_kMalkaAnimator.pose(0.25f, "EyesNormal", "BrowsEyesThirdClosed", "MouthNormal", "NeckTiltLeftSlight", "BodySitNormal");
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(3.2f));
-
-		m_kMalkaAnimator.pose(0.15f, "EyesLookDownSlight", "BrowsEyesOpenVeryWide", "MouthNormal", "NeckLookUpSlight", "BodySitNormal");
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(1.75f));
-		
-		m_kMalkaAnimator.pose(0.35f, "EyesLookRightSlight", "BrowsMad", "MouthNormal", "NeckLookLeftSlight", "BodySitNormal");
-		yield return StartCoroutine(Utils.skippableWaitForSeconds(1.25f));
-		
-		CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/Camera3");
 	}
 	
 	public IEnumerator playMalkaEyeRolling () {
@@ -82,7 +58,7 @@ public partial class FeatureSceneGroup : SceneGroup
 		yield break;
 	}
 	
-	public IEnumerator playMalkaPullPush () {
+	public IEnumerator malkaShockedReaction () {
 		yield return StartCoroutine(Utils.skippableWaitForSeconds(1.5f));
 		
 		m_kMalkaAnimator.pose(0.5f, "EyesLookRight", "BrowsNormal", "MouthNormal", "NeckLookLeftSlight", "BodySitNormal");
