@@ -14,10 +14,10 @@ public class Loader : MonoBehaviour {
 	
 	public virtual void  OnGUI (){
 		if (Application.CanStreamedLevelBeLoaded(1) == false){
-			float fRatioHeight = (float)Screen.height / 768.0f;
+			float fRatioHeight = Screen.height / 768.0f;
 			float fRatioWidth = fRatioHeight;
-			float fRatio = ((float)Screen.width / (float)Screen.height) / (1024.0f / 768.0f);
-			float fOffsetForOtherSizedRatios = ((float)Screen.width - (float)Screen.width / fRatio) / 2.0f;
+			float fRatio = ((float)Screen.width / Screen.height) / (1024.0f / 768.0f);
+			float fOffsetForOtherSizedRatios = (Screen.width - Screen.width / fRatio) / 2.0f;
 			GUI.matrix = Matrix4x4.TRS(new Vector3(fOffsetForOtherSizedRatios, 0.0f, 0.0f), Quaternion.identity, new Vector3(fRatioWidth, fRatioHeight, 1.0f));
 			GUI.color = new Color(1.0f, 1.0f, 1.0f, 0.25f);
 			GUI.DrawTexture(new Rect(352, 753, 320, 10), _LoadingBarTexture);

@@ -5,18 +5,7 @@ using UnityEngine;
 public class TorqueCoordinatesToUnityCoordinates : MonoBehaviour {
 	public virtual void  Update (){
 		if (m_bActive){
-			var fNewX = _torquePosition.x;
-			var kPosition = transform.position;
-			kPosition.x = fNewX;
-			transform.position = kPosition;
-			var fNewZ = _torquePosition.z;
-			kPosition = transform.position;
-			kPosition.y = fNewZ;
-			transform.position = kPosition;
-			var fNewY = _torquePosition.y;
-			kPosition = transform.position;
-			kPosition.z = fNewY;
-			transform.position = kPosition;
+			transform.position = new Vector3(_torquePosition.x, _torquePosition.z, _torquePosition.y);
 			if (camera != null){
 				transform.rotation = Quaternion.AngleAxis(_torqueAngleRotation, new Vector3(_torqueAngleAxisVector.x, _torqueAngleAxisVector.z, _torqueAngleAxisVector.y));
 			}

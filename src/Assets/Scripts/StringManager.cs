@@ -1,7 +1,6 @@
 using System.Collections;
 using UnityEngine;
 using System;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class StringManager : MonoBehaviour
@@ -28,7 +27,7 @@ public class StringManager : MonoBehaviour
 
     public virtual String getString(String sStringId)
     {
-        return (String)(RuntimeServices.Coerce(m_kStringTable[sStringId], typeof(String)));
+        return (String)m_kStringTable[sStringId];
     }
 
     protected virtual void populateStringTable()

@@ -37,7 +37,7 @@ public partial class FeatureSceneGroup : SceneGroup
 	public override IEnumerator playSceneById(string sSceneId)
 	{
 	
-		yield return (object)null;
+		yield return null;
 
 		switch (sSceneId)
 		{

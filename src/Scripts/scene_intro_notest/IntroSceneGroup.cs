@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using Boo.Lang;
 
 [System.Serializable]
 public class IntroSceneGroup : SceneGroup 

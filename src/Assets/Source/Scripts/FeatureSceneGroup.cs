@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using Boo.Lang;
 
 public partial class FeatureSceneGroup : SceneGroup {
     protected override IEnumerator scene270() {
@@ -119,7 +118,7 @@ public partial class FeatureSceneGroup : SceneGroup {
 
         yield return StartCoroutine(Utils.skippableWaitForSeconds(0.4f));
 
-        StartCoroutine(moveFromToByReference((CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/MobileCamera") as Camera).gameObject, (CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/Camera3") as Camera).gameObject, (CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/Camera3AfterCeilingPan") as Camera).gameObject, 13.0f));
+        StartCoroutine(moveFromToByReference(CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/MobileCamera").gameObject, CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/Camera3").gameObject, CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/Camera3AfterCeilingPan").gameObject, 13.0f));
 
         yield return StartCoroutine(m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0290_090G", "Actually, come think to think of it, I exist outside of space, too."));
         yield return StartCoroutine(Utils.skippableWaitForSeconds(0.3f));
@@ -178,7 +177,7 @@ public partial class FeatureSceneGroup : SceneGroup {
         m_kMalkaAnimator.pose(0.5f, "EyesLookUpSlight", "BrowsMad", "MouthNormal", "NeckLookDownSlight", "BodySitNormal");
         yield return StartCoroutine(m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0300_070M", "Why on earth would I be coming onto you?"));
 
-        StartCoroutine(moveFromToByReference((CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/MobileCamera") as Camera).gameObject, (CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/Camera3") as Camera).gameObject, (CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/Camera3AfterCeilingPan") as Camera).gameObject, 13.0f));
+        StartCoroutine(moveFromToByReference(CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/MobileCamera").gameObject, CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/Camera3").gameObject, CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/Camera3AfterCeilingPan").gameObject, 13.0f));
 
         yield return StartCoroutine(Utils.skippableWaitForSeconds(0.3f));
         yield return StartCoroutine(m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0300_080G", "I've found that some Humans enjoy emotional trauma."));
@@ -240,7 +239,7 @@ public partial class FeatureSceneGroup : SceneGroup {
         yield return StartCoroutine(Utils.skippableWaitForSeconds(1.0f));
 
         yield return StartCoroutine(m_kMalkaAnimator.playSpeech("MouthYammer1", "MouthClosed", "FSG_S0310_090M", "It was a nice thought, though."));
-        StartCoroutine(moveFromToByReference((CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/MobileCamera") as Camera).gameObject, (CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/Camera3") as Camera).gameObject, (CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/Camera1") as Camera).gameObject, 5.0f));
+        StartCoroutine(moveFromToByReference(CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/MobileCamera").gameObject, CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/Camera3").gameObject, CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/Camera1").gameObject, 5.0f));
         StartCoroutine(moveFromTo(this.m_kGod, "/FeaturePresentation/GodNearMalkaRight", "/FeaturePresentation/GodStart", 3.0f));
 
         yield return StartCoroutine(Utils.skippableWaitForSeconds(0.4f));

@@ -29,7 +29,7 @@ public partial class FeatureSceneGroup : SceneGroup {
 		yield return StartCoroutine(Utils.skippableWaitForSeconds(0.2F));
 		yield return StartCoroutine(m_kGodAnimator.playSpeech("Yammer", "Normal", "FSG_S0260_060G", "I think I've done a pretty good job of it."));
 
-		StartCoroutine(moveFromToByReference((CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/MobileCamera")).gameObject, (CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/Camera3")).gameObject, (CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/Camera1")).gameObject, 5.0F));
+		StartCoroutine(moveFromToByReference(CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/MobileCamera").gameObject, CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/Camera3").gameObject, CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/Camera1").gameObject, 5.0F));
 		yield return StartCoroutine(Utils.skippableWaitForSeconds(1.25F));
 
 		StartCoroutine(AudioUtils.startMusicFromResource("sound/music/EndCredits", 0.8F, true));
@@ -39,7 +39,7 @@ public partial class FeatureSceneGroup : SceneGroup {
 		yield return StartCoroutine(Utils.skippableWaitForSeconds(2.0F));
 
 		this.m_kGod.SetActiveRecursively(false);
-		StartCoroutine(moveFromToByReference((CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/MobileCamera")).gameObject, (CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/CameraBehindMalka2")).gameObject, (CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/CameraBehindMalka1")).gameObject, 6.0F));
+		StartCoroutine(moveFromToByReference(CameraManager.getInstance().activateAndReturnCameraAtPath("/FeaturePresentation/MobileCamera").gameObject, CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/CameraBehindMalka2").gameObject, CameraManager.getInstance().getCameraAtPath("/FeaturePresentation/CameraBehindMalka1").gameObject, 6.0F));
 		yield return StartCoroutine(Utils.skippableWaitForSeconds(3.5F));
 
 		yield return StartCoroutine(fadeOut(2.50F));
