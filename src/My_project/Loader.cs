@@ -29,7 +29,7 @@ public class Loader : MonoBehaviour {
 		}
 	}
 	
-	public virtual void  onInitialJavaScriptCallbacksDone ( string kParam  ){
+	public virtual void  onInitialJavaScriptCallbacksDone ( string sParam  ){
 		m_bJavaScriptCallbacksDone = true;
 	}
 	

@@ -19,8 +19,8 @@ public class SubtitleDisplay : MonoBehaviour {
 	
 	public static SubtitleDisplay getInstance (){
 		if (ms_kInstance == null){
-			GameObject kDialogTreeChoiceDisplayObject = new GameObject();
-			kDialogTreeChoiceDisplayObject.AddComponent(typeof(SubtitleDisplay));
+			GameObject kSubtitleDisplayObject = new GameObject();
+			kSubtitleDisplayObject.AddComponent(typeof(SubtitleDisplay));
 		}
 		return ms_kInstance;
 	}
